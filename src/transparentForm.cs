@@ -382,8 +382,7 @@ namespace KeySetting
             }
         }
         /// <summary>
-        /// Called from the editor's show event. Restores the window, which InitializeComponent
-        /// starts minimized and Load then hides.
+        /// Called from the editor's show event. Shows the window, which Load hides.
         /// </summary>
         public void shown()
         {
@@ -4089,9 +4088,13 @@ namespace KeySetting
         {
             delay();
         }
+        /// <summary>
+        /// Show and Application.Run make the form visible after Load, so the hide waits for the
+        /// message loop.
+        /// </summary>
         public void delay()
         {
-            this.Hide();
+            this.BeginInvoke(new MethodInvoker(this.Hide));
         }
         private System.ComponentModel.IContainer components = null;
         /// <summary>
@@ -4119,7 +4122,6 @@ namespace KeySetting
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "EvsaVan KeySetting Application 1.0.0.0";
-            this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.Load += new System.EventHandler(this.transparentForm_Load);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form2_MouseUp);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form2_MouseDown);
