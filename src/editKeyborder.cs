@@ -187,7 +187,7 @@ namespace KeySetting
             this.btnqc.Click += new System.EventHandler(this.btnqc_Click);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(217, 62);
+            this.ClientSize = new System.Drawing.Size(217, 76);
             this.ControlBox = false;
             this.Controls.Add(this.btnqc);
             this.Controls.Add(this.btnbc);

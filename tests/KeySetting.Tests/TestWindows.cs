@@ -99,6 +99,7 @@ namespace KeySetting.Tests
         public void RunProgram(Action<transparentForm, editKeyborder> body)
         {
             Exception failed = null;
+            Form overlay = null, editor = null;
             EventHandler idle = null;
             idle = (s, e) =>
             {
@@ -106,7 +107,9 @@ namespace KeySetting.Tests
                 try
                 {
                     Assert.True(Pump(() => Bar.Sent(61) != IntPtr.Zero && Bar.Sent(62) != IntPtr.Zero));
-                    body((transparentForm)Control.FromHandle(Bar.Sent(61)), (editKeyborder)Control.FromHandle(Bar.Sent(62)));
+                    overlay = (Form)Control.FromHandle(Bar.Sent(61));
+                    editor = (Form)Control.FromHandle(Bar.Sent(62));
+                    body((transparentForm)overlay, (editKeyborder)editor);
                 }
                 catch (Exception ex)
                 {
@@ -116,8 +119,18 @@ namespace KeySetting.Tests
             };
             Application.Idle += idle;
             Main(Argument);
+            foreach (Form f in new[] { overlay, editor })
+                if (f != null)
+                    f.Dispose();
+            Application.DoEvents();
             if (failed != null)
                 throw new Exception("RunProgram", failed);
+        }
+        /// <summary>Opens key editing as the toolbar does.</summary>
+        public static void Open(editKeyborder editor)
+        {
+            SendMessage(editor.Handle, WM_USER + 61, 0, 0);
+            Assert.True(Pump(() => editor.Visible));
         }
         public static void Main(params string[] args)
         {
