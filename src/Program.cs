@@ -81,11 +81,12 @@ namespace KeySetting
             int f_name_Int=Convert.ToInt32(f_name);
 
             // More than one process with this name means another copy is running; this one only
-            // forwards the two handles to it and exits.
+            // forwards the two handles to it and exits. Under Mono other copies are not listed by
+            // this name, so the running copy's overlay window counts as well.
             Process[] p = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
 
             // 要防止程序重复加载
-            if (p.Length > 1)
+            if (p.Length > 1 || FindWindow(null, "EvsaVan KeySetting Application 1.0.0.0") != IntPtr.Zero)
             {
                 string str = "EvsaVan KeySetting Application 1.0.0.0";  // 活动窗口的标题
 

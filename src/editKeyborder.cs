@@ -50,13 +50,14 @@ namespace KeySetting
             }
         }
         /// <summary>
-        /// Whenever the editor becomes visible the overlay is shown too.
+        /// Whenever the editor becomes visible the overlay is shown too, once the editor's own
+        /// showing is done, so that the overlay keeps the keyboard focus for its gesture buttons.
         /// </summary>
         private void editKeyborder_VisibleChanged(object sender, EventArgs e)
         {
             if (this.Visible && showmod != null)
             {
-                showmod();
+                this.BeginInvoke(showmod);
             }
         }
         /// <summary>

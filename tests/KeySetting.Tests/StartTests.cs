@@ -30,6 +30,7 @@ namespace KeySetting.Tests
                 {
                     if (!p.HasExited)
                         p.Kill();
+                    p.WaitForExit();
                 }
             }
         }
