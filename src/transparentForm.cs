@@ -684,19 +684,12 @@ namespace KeySetting
         /// </summary>
         public void shuru(object sender, KeyEventArgs e)
         {
-            // The 97-122 range never matches a KeyValue from KeyEventArgs, because letter keys
-            // report their upper-case virtual-key codes 65-90.
-            if ((e.KeyValue < 65 || e.KeyValue > 90) && (e.KeyValue < 97 || e.KeyValue > 122) && ((e.KeyValue < 48 || e.KeyValue > 57) && e.KeyCode != Keys.Right && e.KeyCode != Keys.Left && e.KeyCode != Keys.Up && e.KeyCode != Keys.Down && e.KeyCode != Keys.Enter && e.KeyCode != Keys.Space))
+            if ((e.KeyValue < 65 || e.KeyValue > 90) && ((e.KeyValue < 48 || e.KeyValue > 57) && e.KeyCode != Keys.Right && e.KeyCode != Keys.Left && e.KeyCode != Keys.Up && e.KeyCode != Keys.Down && e.KeyCode != Keys.Enter && e.KeyCode != Keys.Space))
             {
                 return;
             }
-                if (((Button)sender).Text.Length == 1)
-                {
-                    ((Button)sender).Text = e.KeyCode.ToString();
-                }
-                // Digit keys have KeyCode names like "D5". Substring(1,1) keeps "5". This reads
-                // the Text set just above, which only happens when the old label was one character
-                // long.
+                ((Button)sender).Text = e.KeyCode.ToString();
+                // Digit keys have KeyCode names like "D5". Substring(1,1) keeps "5".
                 if (e.KeyValue >= 48 && e.KeyValue <= 57)
                 {
                     ((Button)sender).Text = ((Button)sender).Text.Substring(1, 1);
@@ -953,9 +946,9 @@ namespace KeySetting
                 mouseOffset.X = e.X;
                 mouseOffset.Y = e.Y;
                 flagMoveYou = 1;
+                ((Label)form3.Controls["label2"]).Text = "在点(" + ((mouseOffset.X) * 100 / modeWidth + 1).ToString() + "," + ((mouseOffset.Y) * 100 / modeHeight + 1).ToString() + ")";
+                ((Label)form3.Controls["label3"]).Text = "点击";
             }
-            ((Label)form3.Controls["label2"]).Text = "在点(" + ((mouseOffset.X) * 100 / modeWidth + 1).ToString() + "," + ((mouseOffset.Y) * 100 / modeHeight + 1).ToString() + ")";
-            ((Label)form3.Controls["label3"]).Text = "点击";
         }
         private Point mouseOffset;
         /// <summary>
