@@ -84,12 +84,11 @@ namespace KeySetting
             // forwards the two handles to it and exits. Under Mono other copies are not listed by
             // this name, so the running copy's overlay window counts as well.
             Process[] p = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
+            string str = "EvsaVan KeySetting Application 1.0.0.0";  // 活动窗口的标题
 
             // 要防止程序重复加载
-            if (p.Length > 1 || FindWindow(null, "EvsaVan KeySetting Application 1.0.0.0") != IntPtr.Zero)
+            if (p.Length > 1 || FindWindow(null, str) != IntPtr.Zero)
             {
-                string str = "EvsaVan KeySetting Application 1.0.0.0";  // 活动窗口的标题
-
                 IntPtr wMessage=FindMainWindowHandle(str,4);
 
                 // The host window handle goes in wParam and the notify window handle in lParam, so

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Threading;
-using System.Threading.Tasks;
 using Xunit;
 
 namespace KeySetting.Tests
@@ -38,7 +37,9 @@ namespace KeySetting.Tests
         [Fact]
         public void NoArgumentReturnsAtOnce()
         {
-            Assert.True(Task.Run(() => TestWindows.Main()).Wait(5000));
+            Thread main = new Thread(() => TestWindows.Main());
+            main.Start();
+            Assert.True(main.Join(5000));
         }
     }
 }
