@@ -20,7 +20,7 @@ static XErrorHandler previous;
 
 static int ignore_error(Display *d, XErrorEvent *e)
 {
-    return d == dpy ? 0 : previous(d, e);
+    return d == dpy || previous == NULL ? 0 : previous(d, e);
 }
 
 /* Opens this library's own connection; X errors on it (a closed window) are ignored. */
