@@ -2720,12 +2720,16 @@ namespace KeySetting
         int flagHuaZuo = 0;
         /// <summary>
         /// Releasing any button ends both tilt and swipe tracking; a new press is needed to start
-        /// another gesture.
+        /// another gesture. The active control, the gesture just placed, gets the keyboard focus.
         /// </summary>
         private void Form2_MouseUp(object sender, MouseEventArgs e)
         {
             flagMoveYou = 0;
             flagHuaZuo = 0;
+            if (this.ActiveControl != null)
+            {
+                this.ActiveControl.Focus();
+            }
             if (e.Y > modeHeight)
             {
                 return;

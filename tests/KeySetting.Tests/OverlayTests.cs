@@ -102,6 +102,7 @@ namespace KeySetting.Tests
                 Button swipe = Gesture(overlay, "?");
                 Assert.Equal(new Rectangle(175, 280, 48, 44), swipe.Bounds);
                 Assert.Equal("向右滑动", Label(editor, "label3"));
+                Assert.True(swipe.Focused);
                 Key(swipe, Keys.S);
                 Mouse(overlay, "OnMouseDown", MouseButtons.Right, 100, 500);
                 Mouse(overlay, "OnMouseMove", MouseButtons.Right, 105, 300);
@@ -109,6 +110,7 @@ namespace KeySetting.Tests
                 Button tilt = Gesture(overlay, "?");
                 Assert.Equal(new Size(43, 40), tilt.Size);
                 Assert.Equal("25度", Label(editor, "label3"));
+                Assert.True(tilt.Focused);
                 Key(tilt, Keys.T);
                 Assert.Equal(new[] { "S", "48", "51", "38", "T", "43", "40", "25", "-1" }, transparentForm.arr.Take(9));
             });
