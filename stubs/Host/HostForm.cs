@@ -41,7 +41,7 @@ namespace Host
             phone.Text = "手机";
             phone.FormBorderStyle = FormBorderStyle.None;
             phone.StartPosition = FormStartPosition.Manual;
-            phone.Bounds = new Rectangle(520, 0, 400, 875);
+            phone.Bounds = new Rectangle(520, Screen.PrimaryScreen.WorkingArea.Top, 400, Screen.PrimaryScreen.WorkingArea.Height);
             phone.BackColor = Color.DarkSlateGray;
             phone.ShowInTaskbar = false;
             this.Load += (s, e) => phone.Show();
