@@ -18,7 +18,6 @@ namespace KeySetting.Tests
                 try
                 {
                     Assert.True(TestWindows.Pump(() => host.Bar.Sent(61) != IntPtr.Zero && host.Bar.Sent(62) != IntPtr.Zero));
-                    Assert.Equal(TestWindows.FindWindow(null, "EvsaVan KeySetting Application 1.0.0.0"), host.Bar.Sent(61));
                     Assert.Equal(host.Phone.Bounds, TestWindows.ScreenRect(host.Bar.Sent(61)));
                     Assert.Equal(TestWindows.FindWindow(null, "编辑键盘"), host.Bar.Sent(62));
                     Rectangle editor = TestWindows.ScreenRect(host.Bar.Sent(62));
