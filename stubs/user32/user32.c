@@ -6,7 +6,8 @@
  *   GetWindowRect - the screen rectangle of any X window.
  *   SendMessage   - posts the message to the window's WndProc/DefWndProc with the X client
  *                   message that Mono's WinForms reads as a posted message; the result is 0.
- *   HideCaret     - hides the caret of the window through Mono's WinForms, which owns carets.
+ *   HideCaret     - removes the caret of the window through Mono's WinForms, which owns carets,
+ *                   so that it stays hidden; the window makes a new one when it next gets the focus.
  * Build: gcc -shared -fPIC -o libuser32.so user32.c -lX11
  */
 #include <X11/Xlib.h>
@@ -142,18 +143,16 @@ extern void *mono_runtime_invoke(void *method, void *obj, void **params, void **
 int HideCaret(void *hWnd)
 {
     void *assembly = mono_assembly_loaded(mono_assembly_name_new("System.Windows.Forms"));
-    void *method, *args[2];
-    unsigned char visible = 0;
+    void *method, *args[1];
 
     if (assembly == NULL)
         return 0;
     method = mono_class_get_method_from_name(
         mono_class_from_name(mono_assembly_get_image(assembly), "System.Windows.Forms", "XplatUI"),
-        "CaretVisible", 2);
+        "DestroyCaret", 1);
     if (method == NULL)
         return 0;
     args[0] = &hWnd;
-    args[1] = &visible;
     mono_runtime_invoke(method, NULL, args, NULL);
     return 1;
 }

@@ -167,12 +167,18 @@ namespace KeySetting.Tests
                 using (Form form = new Form())
                 {
                     TextBox box = new TextBox();
+                    bool released = false;
                     box.MouseDown += overlay.unshan;
+                    box.MouseUp += (s, e) => released = true;
                     form.Controls.Add(box);
                     form.Show();
                     box.Focus();
                     Assert.True(TestWindows.Pump(() => CaretVisible(box)));
-                    Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                    // A left click at (20,5), away from (0,0), which a new TextBox of Mono's
+                    // takes as the first click of a double click.
+                    TestWindows.SendMessage(box.Handle, 0x201, 1, 0x50014);
+                    TestWindows.SendMessage(box.Handle, 0x202, 0, 0x50014);
+                    Assert.True(TestWindows.Pump(() => released));
                     Assert.False(CaretVisible(box));
                 }
             });
