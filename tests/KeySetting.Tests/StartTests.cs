@@ -18,7 +18,7 @@ namespace KeySetting.Tests
                 try
                 {
                     Assert.True(TestWindows.Pump(() => host.Bar.Sent(61) != IntPtr.Zero && host.Bar.Sent(62) != IntPtr.Zero));
-                    Assert.Equal(host.Phone.Bounds, TestWindows.ScreenRect(host.Bar.Sent(61)));
+                    Assert.True(TestWindows.Pump(() => TestWindows.ScreenRect(host.Bar.Sent(61)) == host.Phone.Bounds));
                     Assert.Equal(TestWindows.FindWindow(null, "编辑键盘"), host.Bar.Sent(62));
                     Rectangle editor = TestWindows.ScreenRect(host.Bar.Sent(62));
                     Assert.InRange(editor.Left, host.Bar.Left, host.Bar.Left + 10);
