@@ -104,7 +104,7 @@ namespace KeySetting
             InitializeComponent();
             string lan=this.labts.Text.ToString();
             int size = 30;
-            float LW=this.labts.Width/lan.Length;
+            float LW=(float)this.labts.Width/lan.Length;
             int H=15;
             int LL=lan.Length-lan.Length/size*size==0?lan.Length/size: lan.Length/size+1;
             this.labts.AutoSize = false;

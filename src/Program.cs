@@ -43,6 +43,7 @@ namespace KeySetting
                 {
                     Console.WriteLine("Form not yet found\n");
                     loopTimes++;
+                    System.Threading.Thread.Sleep(500);
                 }
                 else
                 {

@@ -76,9 +76,9 @@ namespace KeySetting
                     GetWindowRect(hw2, out rt2);
                     int nw2 = rt2.Right - rt2.Left;
                     int ny2= rt2.Top;
-                    // The editor is placed 2 px right of the second window's width and 2 px below
-                    // its top. Example: width 300, top 100 gives (302, 102).
-                    form3.Location = new Point(nw2+2, ny2+2);
+                    // The editor is placed 2 px right of the second window's right edge and 2 px
+                    // below its top. Example: right edge 300, top 100 gives (302, 102).
+                    form3.Location = new Point(rt2.Right+2, ny2+2);
                     // The overlay takes the exact size and position of the covered window, so
                     // client coordinates here match that window's pixels.
                     Height=nh;
@@ -2924,6 +2924,8 @@ namespace KeySetting
             iPos = -1;
             iPos2 = -1;
             iPos3 = -1;
+            // The reader is closed once the lines are read, also when a 51st key line throws.
+            using (sr0)
             while (sr0.EndOfStream == false)
             {
                 tmpstr = sr0.ReadLine();
@@ -4074,9 +4076,6 @@ namespace KeySetting
                     }
                 }
             }
-            // The reader is closed only here, so an exception earlier in the method leaves the
-            // file handle open until finalization.
-            sr0.Close();
         }
         /// <summary>
         /// The form is hidden on load and shown only when the editor raises its show event.
