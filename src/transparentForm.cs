@@ -74,7 +74,6 @@ namespace KeySetting
                     IntPtr hw2 = (IntPtr)m.LParam;
                     Rect rt2;
                     GetWindowRect(hw2, out rt2);
-                    int nw2 = rt2.Right - rt2.Left;
                     int ny2= rt2.Top;
                     // The editor is placed 2 px right of the second window's right edge and 2 px
                     // below its top. Example: right edge 300, top 100 gives (302, 102).
