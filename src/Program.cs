@@ -31,14 +31,14 @@ namespace KeySetting
         private static extern int GetWindowRect(IntPtr hwnd, out Rect lpRect);
 
         //查找窗体，如果没有找到则重复查找，直到找到为止，或达到指定的次数为止
-        static private IntPtr FindMainWindowHandle(string Form1,int delay)
+        static private IntPtr FindMainWindowHandle(string title,int delay)
         {
             IntPtr h= IntPtr.Zero;
             bool isfound=false;
             int loopTimes=0;
             do
             {
-                h=FindWindow(null,Form1);
+                h=FindWindow(null,title);
                 if (h== IntPtr.Zero)
                 {
                     Console.WriteLine("Form not yet found\n");
@@ -68,18 +68,17 @@ namespace KeySetting
             
             string m_name = "";
             string handle;
-            string f_name="";
-            m_name = args[0].ToString();
-            string str1 = m_name;
+            string toolbarHandle="";
+            m_name = args[0];
 
             // The first argument has the form "file&hostHandle&notifyHandle"; fewer than three
             // parts throws when indexing, and a non-numeric handle throws in Convert.ToInt32.
-            m_str=str1.Split('&');
+            m_str=m_name.Split('&');
             file = m_str[0];
             handle = m_str[1];
-            f_name=m_str[2];
+            toolbarHandle=m_str[2];
             int HandleInt =Convert.ToInt32(handle);
-            int f_name_Int=Convert.ToInt32(f_name);
+            int toolbarHandleInt=Convert.ToInt32(toolbarHandle);
 
             // More than one process with this name means another copy is running; this one only
             // forwards the two handles to it and exits. Under Mono other copies are not listed by
@@ -90,11 +89,11 @@ namespace KeySetting
             // 要防止程序重复加载
             if (p.Length > 1 || FindWindow(null, str) != IntPtr.Zero)
             {
-                IntPtr wMessage=FindMainWindowHandle(str,4);
+                IntPtr runningWindow=FindMainWindowHandle(str,4);
 
                 // The host window handle goes in wParam and the notify window handle in lParam, so
                 // the running copy can re-target its overlay.
-                SendMessage(wMessage, MYWM_KEY_TOOL_BAR_WINDOW,HandleInt, f_name_Int);
+                SendMessage(runningWindow, MYWM_KEY_TOOL_BAR_WINDOW,HandleInt, toolbarHandleInt);
             
             
                 Application.Exit();
@@ -107,15 +106,15 @@ namespace KeySetting
 
             //获取保存DC的那个窗体的矩形信息
             IntPtr ptr1 = (IntPtr)HandleInt;//获得整数的句柄;
-            Rect MFrectTemp = new Rect() { };
+            Rect MFrectTemp = new Rect();
             // The overlay takes the host window's screen rectangle; for example, Left 100 and
             // Right 1380 give a width of 1280.
             GetWindowRect(ptr1, out MFrectTemp);
             int kk_width = MFrectTemp.Right - MFrectTemp.Left;
             int kk_height = MFrectTemp.Bottom - MFrectTemp.Top;
 
-            IntPtr ptr2 = (IntPtr)f_name_Int;//获得整数的句柄;
-            Rect MFrectTemp1 = new Rect() { };
+            IntPtr ptr2 = (IntPtr)toolbarHandleInt;//获得整数的句柄;
+            Rect MFrectTemp1 = new Rect();
             GetWindowRect(ptr2, out MFrectTemp1);
             
         // 计算加载窗体的矩形框 
@@ -130,7 +129,7 @@ namespace KeySetting
             // be reported right away.
             IntPtr hand=tr.Handle;
 
-            int hand_int =(int)(IntPtr)hand;//获取窗体的句柄
+            int hand_int =(int)hand;//获取窗体的句柄
             tr.Height = Height;
             tr.Width = Width;
             tr.Location = new System.Drawing.Point(Left, Top);
