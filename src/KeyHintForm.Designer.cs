@@ -102,13 +102,13 @@ namespace KeySetting
         public KeyHintForm()
         {
             InitializeComponent();
-            string lan=this.labts.Text.ToString();
+            string lan=this.labts.Text;
             int size = 30;
             float LW=(float)this.labts.Width/lan.Length;
             int H=15;
             int LL=lan.Length-lan.Length/size*size==0?lan.Length/size: lan.Length/size+1;
             this.labts.AutoSize = false;
-            this.labts.Width = (int)(LW*30d);
+            this.labts.Width = (int)(LW*(double)size);
             this.labts.Height =H* LL; 
         }
         /// <summary>
