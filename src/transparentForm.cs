@@ -64,20 +64,19 @@ namespace KeySetting
             switch (m.Msg)
             {
                 case MYWM_KEY_TOOL_BAR_WINDOW:
-                    IntPtr hw1 = (IntPtr)m.WParam;
+                    IntPtr hw1 = m.WParam;
                     Rect rt;
                     GetWindowRect(hw1, out rt);
                     int nw = rt.Right - rt.Left;
                     int nh = rt.Bottom - rt.Top;
                     int nx = rt.Left;
                     int ny = rt.Top;
-                    IntPtr hw2 = (IntPtr)m.LParam;
+                    IntPtr hw2 = m.LParam;
                     Rect rt2;
                     GetWindowRect(hw2, out rt2);
-                    int ny2= rt2.Top;
                     // The editor is placed 2 px right of the second window's right edge and 2 px
                     // below its top. Example: right edge 300, top 100 gives (302, 102).
-                    form3.Location = new Point(rt2.Right+2, ny2+2);
+                    form3.Location = new Point(rt2.Right+2, rt2.Top+2);
                     // The overlay takes the exact size and position of the covered window, so
                     // client coordinates here match that window's pixels.
                     Height=nh;
@@ -92,7 +91,7 @@ namespace KeySetting
         /// Polls FindWindow by title up to delay times, with no sleep between tries. If the title
         /// never appears, it makes one last lookup of "form1"; the result can still be IntPtr.Zero.
         /// </summary>
-        static IntPtr FindMainWindowHandle(string Form1, int delay)
+        static IntPtr FindMainWindowHandle(string title, int delay)
         {
             IntPtr hWnd = IntPtr.Zero;
             bool mainWindowFound = false;
@@ -100,7 +99,7 @@ namespace KeySetting
 
             do
             {
-                hWnd = FindWindow(null, Form1);
+                hWnd = FindWindow(null, title);
                 if (hWnd == IntPtr.Zero)	// Check if window was found
                 {
                     Console.WriteLine("Form not yet found\n");
@@ -129,13 +128,6 @@ namespace KeySetting
         {
             HideCaret(((TextBox)sender).Handle);
         }
-        /// <summary>
-        /// Gesture slot counters. Each holds the next free slot for its kind and is decremented
-        /// when a button of that kind is removed. Ranges: j 1-10 taps, youhua 11-14, zuohua 21-24,
-        /// shanghua 31-34, xiahua 41-44, youxie 1-5, shangxie 11-15, zuoxie 21-25, xiaxie 31-35.
-        /// When a counter is past its range, the switch that places buttons matches no case and
-        /// nothing is added.
-        /// </summary>
         int f2h = 500;
         editKeyborder form3 = new editKeyborder();
         string Filename = Program.file;
@@ -150,6 +142,13 @@ namespace KeySetting
         {
             InitializeComponent();
         }
+        /// <summary>
+        /// Gesture slot counters. Each holds the next free slot for its kind and is decremented
+        /// when a button of that kind is removed. Ranges: j 1-10 taps, youhua 11-14, zuohua 21-24,
+        /// shanghua 31-34, xiahua 41-44, youxie 1-5, shangxie 11-15, zuoxie 21-25, xiaxie 31-35.
+        /// When a counter is past its range, the switch that places buttons matches no case and
+        /// nothing is added.
+        /// </summary>
         int j=1;
         int youhua=11;
         int zuohua = 21;
@@ -181,7 +180,7 @@ namespace KeySetting
             i = PointToScreen(i);
             String[] list = new string[4];
             string cmd="";
-            cmd = args[0].ToString();
+            cmd = args[0];
            
             list = cmd.Split('&');
             modehd = list[1];
